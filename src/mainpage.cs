@@ -15,7 +15,7 @@ namespace SygicMaps
 {
     public partial class MainPage : Form
     {
-        public static string mydb = "Database\\SygicTA.db";
+        public static string mydb = "Database/SygicTA.db";
 
         public static string mydatabase = "Data Source=" + mydb;
 
@@ -207,12 +207,12 @@ namespace SygicMaps
         }
 
         /// <summary>
-        /// The escaped string holds doubled backslashes, which Windows path APIs accept as single
-        /// separators; the path is relative to the working directory.
+        /// Makes the maps folder; the path is relative to the working directory, and '/' serves
+        /// as its separator on Windows and on Linux alike.
         /// </summary>
         private void checkdirs()
         {
-            string path = "Sygic\\\\Maps\\\\TA";
+            string path = "Sygic/Maps/TA";
             try
             {
                 if (!Directory.Exists(path))

@@ -1,0 +1,21 @@
+-- The program's database: the build makes Database/SygicTA.db from this text with sqlite3.
+BEGIN;
+CREATE TABLE Africa (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO Africa (Country, Code, Splits) VALUES ('Egypt', 'egy', '0'), ('Kenya', 'ken', '0'), ('South Africa', 'zaf', '2');
+CREATE TABLE Asia (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO Asia (Country, Code, Splits) VALUES ('India', 'ind', '3'), ('Japan', 'jpn', '0'), ('Thailand', 'tha', '0');
+CREATE TABLE Australia (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO Australia (Country, Code, Splits) VALUES ('Australia', 'aus', '2'), ('New Zealand', 'nzl', '0');
+CREATE TABLE Europe (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO Europe (Country, Code, Splits) VALUES ('Austria', 'aut', '0'), ('Belgium', 'bel', '0'), ('France', 'fra', '3'), ('Germany', 'deu', '2'), ('Italy', 'ita', '0'), ('Spain', 'esp', '0'), ('United Kingdom', 'gbr', '0');
+CREATE TABLE MiddleEast (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO MiddleEast (Country, Code, Splits) VALUES ('Israel', 'isr', '0'), ('Jordan', 'jor', '0'), ('Saudi Arabia', 'sau', '2');
+CREATE TABLE NorthAmerica (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO NorthAmerica (Country, Code, Splits) VALUES ('Canada', 'can', '2'), ('Mexico', 'mex', '0'), ('United States', 'usa', '4');
+CREATE TABLE SouthAmerica (Country TEXT, Code TEXT, Splits TEXT, ID INTEGER PRIMARY KEY, Notes TEXT NOT NULL DEFAULT '');
+INSERT INTO SouthAmerica (Country, Code, Splits) VALUES ('Argentina', 'arg', '0'), ('Brazil', 'bra', '2'), ('Chile', 'chl', '0');
+CREATE TABLE Root_Links (ID INTEGER PRIMARY KEY, Region TEXT, Link TEXT);
+INSERT INTO Root_Links (Region, Link) VALUES ('Asia', 'http://cdn.sygic.com/in-app-data/maps/Asia/MMU/'), ('Australia', 'http://cdn.sygic.com/in-app-data/maps/Australia/MMU/'), ('Europe', 'http://cdn.sygic.com/in-app-data/maps/Europe/MMU/'), ('MiddleEast', 'http://cdn.sygic.com/in-app-data/maps/MiddleEast/MMU/'), ('NorthAmerica', 'http://cdn.sygic.com/in-app-data/maps/NorthAmerica/MMU/'), ('SouthAmerica', 'http://cdn.sygic.com/in-app-data/maps/SouthAmerica/MMU/');
+CREATE TABLE BigFolder (Files TEXT);
+INSERT INTO BigFolder (Files) VALUES ('inf'), ('map'), ('poi');
+COMMIT;
