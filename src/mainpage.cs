@@ -542,9 +542,9 @@ namespace SygicMaps
                             // per-part subfolder.
                             string text3 = text2.Substring(0, 5);
                             // Each part goes in its own folder under the map folder, e.g.
-                            // "abc01.ta.<month>\". subdir is also read later by clean_dirs and
+                            // "abc01.ta.<month>/". subdir is also read later by clean_dirs and
                             // check_emptydl.
-                            subdir = downlinkname + text3 + ".ta." + month + "\\";
+                            subdir = downlinkname + text3 + ".ta." + month + "/";
                             string fileName = subdir + text2;
                             if (!Directory.Exists(subdir))
                             {
@@ -813,7 +813,7 @@ namespace SygicMaps
                 month = textBox_date.Text;
                 string text = baseurl + "ta.";
                 string currentDirectory = Environment.CurrentDirectory;
-                downlinkname = currentDirectory + "\\Sygic\\Maps\\TA\\" + country + ".ta." + month + "\\";
+                downlinkname = currentDirectory + "/Sygic/Maps/TA/" + country + ".ta." + month + "/";
                 if (!Directory.Exists(downlinkname))
                 {
                     Directory.CreateDirectory(downlinkname);
