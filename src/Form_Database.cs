@@ -12,7 +12,7 @@ namespace SygicMaps
 {
     public partial class Form_Database : Form
     {
-        public static string mydb = @"Database\ElvoVio.db";
+        public static string mydb = MainPage.mydb;
         public static string mydatabase = "Data Source=" + Form_Database.mydb;
 
         private int mapcount;

@@ -63,6 +63,15 @@ namespace SygicMaps.Tests
             }
         }
 
+        public static object Query(string sql)
+        {
+            using (var conn = new SQLiteConnection(MainPage.mydatabase))
+            {
+                conn.Open();
+                return new SQLiteCommand(sql, conn).ExecuteScalar();
+            }
+        }
+
         public static T Get<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
