@@ -122,9 +122,8 @@ namespace SygicMaps.Tests
         {
             string dir = Ui.NewFolder();
             using (var cdn = new Cdn())
-            using (var page = new MainPage())
+            using (MainPage page = MainPageTests.Open())
             {
-                page.Show();
                 Ui.Get<TextBox>(page, "textBox_date").Text = "2021.04";
                 cdn.Add("Europe", "2021.04", "nor", 0, "inf", "map", "poi");
                 Ui.Dialog = form =>

@@ -11,8 +11,7 @@ namespace SygicMaps.Tests
 
         static MainPage Open(string region)
         {
-            var page = new MainPage();
-            page.Show();
+            MainPage page = MainPageTests.Open();
             Ui.Get<TextBox>(page, "textBox_date").Text = Month;
             Ui.Click(page, region);
             return page;
@@ -28,9 +27,14 @@ namespace SygicMaps.Tests
             return Path.Combine(dir, "Sygic", "Maps", "TA", code + ".ta." + Month);
         }
 
+        static bool Idle(MainPage page)
+        {
+            return !Ui.Get<System.ComponentModel.BackgroundWorker>(page, "backgroundWorker1").IsBusy;
+        }
+
         static bool Finished(MainPage page)
         {
-            return !Ui.Get<System.ComponentModel.BackgroundWorker>(page, "backgroundWorker1").IsBusy && Console(page) == "Download queue finished.";
+            return Idle(page) && Console(page) == "Download queue finished.";
         }
 
         [Fact]
@@ -121,7 +125,7 @@ namespace SygicMaps.Tests
                 Ui.Get<ComboBox>(page, "comboBox_skips").SelectedIndex = skips;
                 Ui.Select(page, "Spain");
                 Ui.Click(page, "button_Download");
-                Assert.True(Ui.WaitFor(() => Console(page).StartsWith(says) && !Ui.Get<System.ComponentModel.BackgroundWorker>(page, "backgroundWorker1").IsBusy), Console(page));
+                Assert.True(Ui.WaitFor(() => Console(page).StartsWith(says) && Idle(page)), Console(page));
                 Assert.False(Directory.Exists(Map(dir, "esp")));
             }
         }
@@ -164,7 +168,7 @@ namespace SygicMaps.Tests
                 Ui.Answers.Enqueue(answer);
                 Ui.Select(page, "Belgium");
                 Ui.Click(page, "button_Download");
-                Assert.True(Ui.WaitFor(() => Ui.Messages.Count == 1 && !Ui.Get<System.ComponentModel.BackgroundWorker>(page, "backgroundWorker1").IsBusy));
+                Assert.True(Ui.WaitFor(() => Ui.Messages.Count == 1 && Idle(page)));
                 Assert.Equal("Download again?", Ui.Messages[0]);
                 string[] files = Directory.GetFiles(Map(dir, "bel")).Select(Path.GetFileName).OrderBy(f => f).ToArray();
                 Assert.Equal(answer == DialogResult.Yes ? new[] { "bel.inf", "bel.map", "bel.poi" } : new[] { "old.txt" }, files);

@@ -10,7 +10,7 @@ namespace SygicMaps.Tests
 {
     public class MainPageTests
     {
-        static MainPage Open()
+        internal static MainPage Open()
         {
             var page = new MainPage();
             page.Show();
