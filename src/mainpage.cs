@@ -433,10 +433,15 @@ namespace SygicMaps
         }
 
         /// <summary>
-        /// With nothing selected the first row is chosen, so an empty list throws here.
+        /// With nothing selected the first row is chosen; an empty list only asks for a map.
         /// </summary>
         private void button_Download_Click(object sender, EventArgs e)
         {
+            if (listView1.Items.Count == 0)
+            {
+                MessageBox.Show("Please select a map from the list");
+                return;
+            }
             regionToolStripMenuItem.Enabled = false;
             if (listView1.SelectedItems.Count == 0)
             {
@@ -528,8 +533,11 @@ namespace SygicMaps
                         {
                             // For a single package the saved name is the country code plus the
                             // link's last 3 characters, so the files sit flat in downlinkname.
+                            // dlfile names the file being saved, for RunWorkerCompleted to delete
+                            // on an error.
                             string text = bgworklink.Substring(bgworklink.Length - 3);
-                            webClient.DownloadFile(new Uri(bgworklink), downlinkname + country + "." + text);
+                            dlfile = downlinkname + country + "." + text;
+                            webClient.DownloadFile(new Uri(bgworklink), dlfile);
                         }
 
                         if (splits != "0")
@@ -545,12 +553,12 @@ namespace SygicMaps
                             // "abc01.ta.<month>/". subdir is also read later by clean_dirs and
                             // check_emptydl.
                             subdir = downlinkname + text3 + ".ta." + month + "/";
-                            string fileName = subdir + text2;
+                            dlfile = subdir + text2;
                             if (!Directory.Exists(subdir))
                             {
                                 Directory.CreateDirectory(subdir);
                             }
-                            webClient.DownloadFile(new Uri(bgworklink), fileName);
+                            webClient.DownloadFile(new Uri(bgworklink), dlfile);
                         }
                         linkqueue.Dequeue();
                         // Progress is taken before this file is dequeued, so current still counts
@@ -591,11 +599,11 @@ namespace SygicMaps
                             // RunWorkerCompleted sees a cancelled run and deletes the map folder.
                             if (httpWebResponse.StatusCode == HttpStatusCode.BadGateway)
                             {
-                                force_cancel();
+                                Invoke((MethodInvoker)force_cancel);
                             }
                             if (httpWebResponse.StatusCode == HttpStatusCode.ServiceUnavailable)
                             {
-                                force_cancel();
+                                Invoke((MethodInvoker)force_cancel);
                             }
                         }
                         throw;
@@ -604,11 +612,19 @@ namespace SygicMaps
             }
             catch (Exception err)
             {
-                MessageBox.Show("Error is: " + err.Message);
+                // The message box disables the window while it is open, so it is shown on the UI
+                // thread like the other control changes here.
+                Invoke((MethodInvoker)delegate
+                {
+                    MessageBox.Show("Error is: " + err.Message);
+                });
                 if (backgroundWorker1.WorkerSupportsCancellation)
                 {
-                    regionToolStripMenuItem.Enabled = true;
-                    button_Download.Enabled = true;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        regionToolStripMenuItem.Enabled = true;
+                        button_Download.Enabled = true;
+                    });
                     webClient.CancelAsync();
                     webClient.Dispose();
                     backgroundWorker1.CancelAsync();
@@ -679,9 +695,9 @@ namespace SygicMaps
                 }
                 button_Download.Enabled = true;
                 backgroundWorker1.Dispose();
-                // In region mode each completed map triggers the next one; cyclelist advances by
-                // the shared cycle index.
-                if (checkBox1.CheckState == CheckState.Checked)
+                // In region mode each completed map triggers the next one until cycle reaches
+                // mapcount; cyclelist advances by the shared cycle index.
+                if (checkBox1.CheckState == CheckState.Checked && cycle < mapcount)
                 {
                     cyclelist();
                 }
@@ -732,6 +748,8 @@ namespace SygicMaps
             {
                 month = textBox_date.Text;
                 string text = baseurl + "ta.";
+                // Links left by a run that ended on an error are dropped, so only this map is queued.
+                linkqueue.Clear();
                 using (SQLiteConnection sQLiteConnection = new SQLiteConnection(mydatabase))
                 {
                     if(splits== "0")
@@ -965,7 +983,7 @@ namespace SygicMaps
                     key.SetValue("ta-mapdate", value);
                 }
 
-                Registry.CurrentUser.Close();
+                key.Close();
             }
             catch (Exception err)
             {

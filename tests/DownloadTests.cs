@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -94,6 +96,7 @@ namespace SygicMaps.Tests
                 Assert.Equal(6, Directory.GetFiles(Map(dir, "aus"), "*", SearchOption.AllDirectories).Length);
                 Assert.Equal(3, Directory.GetFiles(Map(dir, "nzl")).Length);
                 Assert.Empty(Ui.Messages);
+                Assert.True(Ui.Get<ToolStripMenuItem>(page, "regionToolStripMenuItem").Enabled);
             }
         }
 
@@ -127,6 +130,29 @@ namespace SygicMaps.Tests
                 Ui.Click(page, "button_Download");
                 Assert.True(Ui.WaitFor(() => Console(page).StartsWith(says) && Idle(page)), Console(page));
                 Assert.False(Directory.Exists(Map(dir, "esp")));
+            }
+        }
+
+        [Fact]
+        public void FailedRunIsReportedOnTheWindowThreadAndRemovesTheMap()
+        {
+            string dir = Ui.NewFolder();
+            new Cdn().Dispose();
+            using (MainPage page = Open("europeToolStripMenuItem"))
+            {
+                int window = Thread.CurrentThread.ManagedThreadId;
+                var threads = new List<int>();
+                Button download = Ui.Get<Button>(page, "button_Download");
+                ToolStripMenuItem region = Ui.Get<ToolStripMenuItem>(page, "regionToolStripMenuItem");
+                download.EnabledChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                region.EnabledChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+                Ui.Select(page, "Italy");
+                Ui.Click(page, "button_Download");
+                Assert.True(Ui.WaitFor(() => Idle(page) && Ui.Messages.Count == 1 && Console(page) == "Download cancelled & map removed."), Console(page));
+                Assert.StartsWith("Error is: ", Ui.Messages[0]);
+                Assert.All(threads, t => Assert.Equal(window, t));
+                Assert.True(download.Enabled && region.Enabled);
+                Assert.False(Directory.Exists(Map(dir, "ita")));
             }
         }
 

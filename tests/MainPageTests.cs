@@ -73,6 +73,9 @@ namespace SygicMaps.Tests
                 find.Text = "nowhere";
                 Assert.Empty(Ui.Rows(page));
                 Assert.Equal("Sygic maps in list - 0", page.Text);
+                Ui.Click(page, "button_Download");
+                Assert.Equal("Please select a map from the list", Assert.Single(Ui.Messages));
+                Assert.True(Ui.Get<ToolStripMenuItem>(page, "regionToolStripMenuItem").Enabled);
                 find.Text = "";
                 Assert.Equal(7, Ui.Rows(page).Length);
                 Assert.Equal(4, Ui.Get<ListView>(page, "listView1").Columns.Count);
