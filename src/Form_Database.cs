@@ -54,35 +54,37 @@ namespace SygicMaps
                         // ExecuteReader call that follows.
                         cmd.ExecuteNonQuery();
 
-                        SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-
-                        listView1.View = View.Details;
-
-                        // Columns are added on every call, so callers must clear listView1's
-                        // columns first (Clear() or Columns.Clear()), or the headers repeat.
-                        listView1.Columns.Add("Country");
-                        listView1.Columns.Add("Code");
-                        listView1.Columns.Add("Splits");
-                        listView1.Columns.Add("Notes");
-
-                        while (sqlite_datareader.Read())
+                        using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                         {
-                            string col0 = sqlite_datareader.GetString(0);
-                            string col1 = sqlite_datareader.GetString(1);
-                            string col2 = sqlite_datareader.GetString(2);
 
-                            // Column 3 is read as an integer, so a row whose column 3 is not an
-                            // integer throws here and ends the load at the catch below.
-                            int col3 = sqlite_datareader.GetInt32(3);
-                            string col4 = sqlite_datareader.GetString(4);
-                            string splits = col3.ToString();
+                            listView1.View = View.Details;
+
+                            // Columns are added on every call, so callers must clear listView1's
+                            // columns first (Clear() or Columns.Clear()), or the headers repeat.
+                            listView1.Columns.Add("Country");
+                            listView1.Columns.Add("Code");
+                            listView1.Columns.Add("Splits");
+                            listView1.Columns.Add("Notes");
+
+                            while (sqlite_datareader.Read())
+                            {
+                                string col0 = sqlite_datareader.GetString(0);
+                                string col1 = sqlite_datareader.GetString(1);
+                                string col2 = sqlite_datareader.GetString(2);
+
+                                // Column 3 is read as an integer, so a row whose column 3 is not an
+                                // integer throws here and ends the load at the catch below.
+                                int col3 = sqlite_datareader.GetInt32(3);
+                                string col4 = sqlite_datareader.GetString(4);
+                                string splits = col3.ToString();
 
 
-                            // Five sub-items but only four headers; the text of column 3 goes
-                            // last, at index 4, where button_Update_Click reads it as @id. Keep
-                            // this order in step with that handler and with the search handler.
-                            ListViewItem itm = new ListViewItem(new[] { col0, col1, col2, col4, splits });
-                            listView1.Items.Add(itm);
+                                // Five sub-items but only four headers; the text of column 3 goes
+                                // last, at index 4, where button_Update_Click reads it as @id. Keep
+                                // this order in step with that handler and with the search handler.
+                                ListViewItem itm = new ListViewItem(new[] { col0, col1, col2, col4, splits });
+                                listView1.Items.Add(itm);
+                            }
                         }
                         conn.Close();
 
@@ -462,13 +464,13 @@ namespace SygicMaps
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
 
-                            // Deletes by Country name, so every row in this table with that exact
-                            // name is removed, not only the selected one.
-                            string cmdText = "DELETE FROM " + SelCon + " WHERE Country = @country;";
+                            // Deletes by the row's ID, sub-item 4 as in Update, so a row that
+                            // shares its Country name with others is removed alone.
+                            string cmdText = "DELETE FROM " + SelCon + " WHERE ID = @id;";
 
 
                             cmd.CommandText = cmdText;
-                            cmd.Parameters.AddWithValue("@country", Selectedcountry);
+                            cmd.Parameters.AddWithValue("@id", item.SubItems[4].Text);
                             cmd.ExecuteNonQuery();
 
                             conn.Close();
@@ -626,22 +628,24 @@ namespace SygicMaps
                             // or Code. A % or _ typed by the user acts as a wildcard.
                             cmd.Parameters.AddWithValue("@search", "%" + searchvar + "%");
 
-                            SQLiteDataReader sqlite_datareader = cmd.ExecuteReader();
-
-
-                            while (sqlite_datareader.Read())
+                            using (SQLiteDataReader sqlite_datareader = cmd.ExecuteReader())
                             {
-                                string col0 = sqlite_datareader.GetString(0);
-                                string col1 = sqlite_datareader.GetString(1);
-                                string col2 = sqlite_datareader.GetString(2);
-                                string col4 = sqlite_datareader.GetString(4);
-                                int col3 = sqlite_datareader.GetInt32(3);
-                                string splits = col3.ToString();
 
-                                // Same sub-item order as populatedb, so Update still finds the key
-                                // at index 4 in search results.
-                                ListViewItem itm = new ListViewItem(new[] { col0, col1, col2,col4, splits });
-                                listView1.Items.Add(itm);
+
+                                while (sqlite_datareader.Read())
+                                {
+                                    string col0 = sqlite_datareader.GetString(0);
+                                    string col1 = sqlite_datareader.GetString(1);
+                                    string col2 = sqlite_datareader.GetString(2);
+                                    string col4 = sqlite_datareader.GetString(4);
+                                    int col3 = sqlite_datareader.GetInt32(3);
+                                    string splits = col3.ToString();
+
+                                    // Same sub-item order as populatedb, so Update still finds the key
+                                    // at index 4 in search results.
+                                    ListViewItem itm = new ListViewItem(new[] { col0, col1, col2,col4, splits });
+                                    listView1.Items.Add(itm);
+                                }
                             }
                             conn.Close();
 

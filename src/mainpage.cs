@@ -107,26 +107,28 @@ namespace SygicMaps
                         // ExecuteNonQuery runs the SELECT once and discards the result; the reader
                         // below runs it again.
                         sQLiteCommand.ExecuteNonQuery();
-                        SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-                        listView1.View = View.Details;
-                        listView1.Columns.Add("Country");
-                        listView1.Columns.Add("Code");
-                        listView1.Columns.Add("Splits");
-                        listView1.Columns.Add("Notes");
-
-                        // Every column read with GetString must hold text; a null or non-text
-                        // value throws and stops filling the list.
-                        while (sQLiteDataReader.Read())
+                        using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
                         {
-                            string nation = sQLiteDataReader.GetString(0);
-                            string codes = sQLiteDataReader.GetString(1);
-                            string sp = sQLiteDataReader.GetString(2);
-                            // Column 4 is read as notes and column 3 as an integer; the integer
-                            // goes in the fifth list cell, which has no header.
-                            string notes = sQLiteDataReader.GetString(4);
-                            int val = sQLiteDataReader.GetInt32(3);
-                            string s = val.ToString();
-                            listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, s }));
+                            listView1.View = View.Details;
+                            listView1.Columns.Add("Country");
+                            listView1.Columns.Add("Code");
+                            listView1.Columns.Add("Splits");
+                            listView1.Columns.Add("Notes");
+
+                            // Every column read with GetString must hold text; a null or non-text
+                            // value throws and stops filling the list.
+                            while (sQLiteDataReader.Read())
+                            {
+                                string nation = sQLiteDataReader.GetString(0);
+                                string codes = sQLiteDataReader.GetString(1);
+                                string sp = sQLiteDataReader.GetString(2);
+                                // Column 4 is read as notes and column 3 as an integer; the integer
+                                // goes in the fifth list cell, which has no header.
+                                string notes = sQLiteDataReader.GetString(4);
+                                int val = sQLiteDataReader.GetInt32(3);
+                                string s = val.ToString();
+                                listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, s }));
+                            }
                         }
                         sQLiteConnection.Close();
                         listView1.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
@@ -1156,17 +1158,19 @@ namespace SygicMaps
                             // Wrapping the term in % gives a substring match: "ger" finds any
                             // country or code containing it.
                             sQLiteCommand.Parameters.AddWithValue("@search", "%" + text + "%");
-                            SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-
-                            while (sQLiteDataReader.Read())
+                            using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
                             {
-                                string nation = sQLiteDataReader.GetString(0);
-                                string codes = sQLiteDataReader.GetString(1);
-                                string sp = sQLiteDataReader.GetString(2);
-                                string notes = sQLiteDataReader.GetString(4);
-                                int val = sQLiteDataReader.GetInt32(3);
-                                string s = val.ToString();
-                                listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, s }));
+
+                                while (sQLiteDataReader.Read())
+                                {
+                                    string nation = sQLiteDataReader.GetString(0);
+                                    string codes = sQLiteDataReader.GetString(1);
+                                    string sp = sQLiteDataReader.GetString(2);
+                                    string notes = sQLiteDataReader.GetString(4);
+                                    int val = sQLiteDataReader.GetInt32(3);
+                                    string s = val.ToString();
+                                    listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, s }));
+                                }
                             }
                             sQLiteConnection.Close();
                             listView1.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
