@@ -458,8 +458,6 @@ namespace SygicMaps
                         // reload has cleared the list.
                         var item = listView1.SelectedItems[0];
 
-                        string Selectedcountry = item.SubItems[0].Text;
-
                         if (MessageBox.Show("Remove " + item.SubItems[0].Text + " from the database?", "Remove from database!",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
