@@ -125,9 +125,9 @@ namespace SygicMaps
                                 // Column 4 is read as notes and column 3 as an integer; the integer
                                 // goes in the fifth list cell, which has no header.
                                 string notes = sQLiteDataReader.GetString(4);
-                                int val = sQLiteDataReader.GetInt32(3);
-                                string s = val.ToString();
-                                listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, s }));
+                                int id = sQLiteDataReader.GetInt32(3);
+                                string idtext = id.ToString();
+                                listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, idtext }));
                             }
                         }
                         sQLiteConnection.Close();
@@ -160,15 +160,15 @@ namespace SygicMaps
                         sQLiteCommand.CommandText = "SELECT * from Root_Links ORDER BY Region COLLATE NOCASE ASC";
                         sQLiteCommand.ExecuteNonQuery();
                         SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-                        ArrayList arrayList = new ArrayList();
+                        ArrayList links = new ArrayList();
                         while (sQLiteDataReader.Read())
                         {
-                            string item = sQLiteDataReader.GetString(2);
-                            arrayList.Add(item);
+                            string link = sQLiteDataReader.GetString(2);
+                            links.Add(link);
                         }
                         // An index past the row count throws here and leaves the previous baseurl
                         // in place.
-                        baseurl = (string)arrayList[selectedurl];
+                        baseurl = (string)links[selectedurl];
                         sQLiteConnection.Close();
                     }
                 }
@@ -235,10 +235,10 @@ namespace SygicMaps
         /// </summary>
         private void wget()
         {
-            string text = "Dalvik/2.1.0 (Linux; U; Android 7.1.2; AFTA Build/NS6264) CTV";
-            string text2 = textBox_date.Text;
-            string text3 = "Sygic\\Maps\\TA";
-            string text4 = baseurl + "ta.";
+            string useragent = "Dalvik/2.1.0 (Linux; U; Android 7.1.2; AFTA Build/NS6264) CTV";
+            string mapdate = textBox_date.Text;
+            string folder = "Sygic\\Maps\\TA";
+            string prefix = baseurl + "ta.";
             try
             {
                 using (SQLiteConnection sQLiteConnection = new SQLiteConnection(mydatabase))
@@ -251,22 +251,22 @@ namespace SygicMaps
                         SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
                         while (sQLiteDataReader.Read())
                         {
-                            string text5 = sQLiteDataReader.GetString(0);
-                            string text6 = text4 + text2 + ".MMU/" + country + ".ta." + text2 + "/" + country + "." + text5 + " -U=\"" + text + "\" -q --show-progress -c -N -nd -P " + text3 + "\\" + country + ".ta." + text2;
+                            string extension = sQLiteDataReader.GetString(0);
+                            string arguments = prefix + mapdate + ".MMU/" + country + ".ta." + mapdate + "/" + country + "." + extension + " -U=\"" + useragent + "\" -q --show-progress -c -N -nd -P " + folder + "\\" + country + ".ta." + mapdate;
                             string fileName = "wget";
                             // The process is disposed once started and the method does not wait
                             // for it, so all files start in parallel.
                             using (Process process = new Process())
                             {
                                 process.StartInfo.FileName = fileName;
-                                process.StartInfo.Arguments = text6;
+                                process.StartInfo.Arguments = arguments;
                                 process.StartInfo.CreateNoWindow = true;
                                 process.StartInfo.UseShellExecute = false;
                                 process.StartInfo.RedirectStandardOutput = true;
-                                process.OutputDataReceived += SortOutputHandler;
+                                process.OutputDataReceived += WgetOutputHandler;
                                 process.Start();
                                 process.BeginOutputReadLine();
-                                consolebox.AppendText("Downloading " + map + ": " + text5 + "\n");
+                                consolebox.AppendText("Downloading " + map + ": " + extension + "\n");
                             }
                         }
                         sQLiteConnection.Close();
@@ -283,7 +283,7 @@ namespace SygicMaps
         /// Output arrives on a thread-pool thread, so the console is updated through BeginInvoke.
         /// e.Data is null when the stream ends.
         /// </summary>
-        private void SortOutputHandler(object sender, DataReceivedEventArgs e)
+        private void WgetOutputHandler(object sender, DataReceivedEventArgs e)
         {
             Trace.WriteLine(e.Data);
             BeginInvoke((MethodInvoker)delegate
@@ -511,7 +511,7 @@ namespace SygicMaps
                             consolebox.Clear();
                             // Strips the CDN prefix, region names and month folder so the console
                             // shows a shorter file path.
-                            string text4 = linkqueue.Peek().ToString().Replace("http://cdn.sygic.com/in-app-data/maps/", "").Replace("/MMU/", "")
+                            string shortlink = linkqueue.Peek().ToString().Replace("http://cdn.sygic.com/in-app-data/maps/", "").Replace("/MMU/", "")
                                 .Replace("Europe", "")
                                 .Replace("NorthAmerica", "")
                                 .Replace("SouthAmerica", "")
@@ -519,7 +519,7 @@ namespace SygicMaps
                                 .Replace("Australia", "")
                                 .Replace("MiddleEast", "")
                                 .Replace("ta." + month + ".MMU/", "");
-                            consolebox.AppendText("Attempting to download: " + map + "\n\n" + text4);
+                            consolebox.AppendText("Attempting to download: " + map + "\n\n" + shortlink);
                             int num = linkqueue.Count;
                             consolebox.AppendText("\n\nFiles to go: " + num);
                             consolebox.ScrollToCaret();
@@ -537,8 +537,8 @@ namespace SygicMaps
                             // link's last 3 characters, so the files sit flat in downlinkname.
                             // dlfile names the file being saved, for RunWorkerCompleted to delete
                             // on an error.
-                            string text = bgworklink.Substring(bgworklink.Length - 3);
-                            dlfile = downlinkname + country + "." + text;
+                            string extension = bgworklink.Substring(bgworklink.Length - 3);
+                            dlfile = downlinkname + country + "." + extension;
                             webClient.DownloadFile(new Uri(bgworklink), dlfile);
                         }
 
@@ -547,15 +547,15 @@ namespace SygicMaps
                             // Split links end in the country code, a two-digit part number, a dot
                             // and the file name. With a three-letter code "abc", part 01 and file
                             // "xyz", the last 9 characters are "abc01.xyz".
-                            string text2 = bgworklink.Substring(bgworklink.Length - 9);
+                            string partfile = bgworklink.Substring(bgworklink.Length - 9);
                             // The first 5 of those 9 characters ("abc01" in the example) name the
                             // per-part subfolder.
-                            string text3 = text2.Substring(0, 5);
+                            string partname = partfile.Substring(0, 5);
                             // Each part goes in its own folder under the map folder, e.g.
                             // "abc01.ta.<month>/". subdir is also read later by clean_dirs and
                             // check_emptydl.
-                            subdir = downlinkname + text3 + ".ta." + month + "/";
-                            dlfile = subdir + text2;
+                            subdir = downlinkname + partname + ".ta." + month + "/";
+                            dlfile = subdir + partfile;
                             if (!Directory.Exists(subdir))
                             {
                                 Directory.CreateDirectory(subdir);
@@ -749,7 +749,7 @@ namespace SygicMaps
             try
             {
                 month = textBox_date.Text;
-                string text = baseurl + "ta.";
+                string prefix = baseurl + "ta.";
                 // Links left by a run that ended on an error are dropped, so only this map is queued.
                 linkqueue.Clear();
                 using (SQLiteConnection sQLiteConnection = new SQLiteConnection(mydatabase))
@@ -766,7 +766,7 @@ namespace SygicMaps
                             while (sQLiteDataReader.Read())
                             {
                                 dlfile = sQLiteDataReader.GetString(0);
-                                string item = text + month + ".MMU/" + country + ".ta." + month + "/" + country + "." + dlfile;
+                                string item = prefix + month + ".MMU/" + country + ".ta." + month + "/" + country + "." + dlfile;
                                 linkqueue.Enqueue(item);
                             }
                             sQLiteConnection.Close();
@@ -776,14 +776,14 @@ namespace SygicMaps
 
                     if(splits!= "0")
                     {
-                        int num = 1;
+                        int part = 1;
                         // splits must be numeric here; short.Parse throws on other text and the
                         // outer catch shows the error.
-                        int minVal = short.Parse(splits);
-                        string.Format("{0:00}", num);
+                        int parts = short.Parse(splits);
+                        string.Format("{0:00}", part);
                         // Parts are numbered from 1 to splits inclusive, so "3" queues parts 01,
                         // 02 and 03, with every BigFolder file in each.
-                        for (num = 1; num < minVal + 1; num++)
+                        for (part = 1; part < parts + 1; part++)
                         {
                             sQLiteConnection.Open();
                             using (SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection))
@@ -793,11 +793,11 @@ namespace SygicMaps
                                 SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
                                 // The part number is padded to two digits (1 becomes "01"); the
                                 // 9-character slicing in DoWork assumes this width.
-                                string text2 = num.ToString("00");
+                                string partnumber = part.ToString("00");
                                 while (sQLiteDataReader.Read())
                                 {
                                     dlfile = sQLiteDataReader.GetString(0);
-                                    string item = text + month + ".MMU/" + country + ".ta." + month + "/" + country + text2 + ".ta." + month + "/" + country + text2 + "." + dlfile;
+                                    string item = prefix + month + ".MMU/" + country + ".ta." + month + "/" + country + partnumber + ".ta." + month + "/" + country + partnumber + "." + dlfile;
                                     linkqueue.Enqueue(item);
                                 }
                                 sQLiteConnection.Close();
@@ -875,8 +875,8 @@ namespace SygicMaps
                     mapcount++;
                 }
 
-                string text = mapcount.ToString();
-                Text = "Sygic maps in list - " + text;
+                string mapamount = mapcount.ToString();
+                Text = "Sygic maps in list - " + mapamount;
             }
             catch (Exception err)
             {
@@ -929,11 +929,11 @@ namespace SygicMaps
             try
             {
                 // thresh comes from the Max Skips combo box text ("2", "3" or "4").
-                int num = int.Parse(thresh);
+                int threshold = int.Parse(thresh);
 
                 // maximum - linkqueue.Count counts processed links: with 10 queued and 8 left, 2
                 // are processed, which meets the default threshold of "2".
-                if ((maximum - linkqueue.Count) >= num && Directory.Exists(downlinkname))
+                if ((maximum - linkqueue.Count) >= threshold && Directory.Exists(downlinkname))
                 {
                     if (Directory.GetFiles(downlinkname).Length == 0 && Directory.GetDirectories(downlinkname).Length == 0 && backgroundWorker1.WorkerSupportsCancellation)
                     {
@@ -1135,8 +1135,8 @@ namespace SygicMaps
         {
             try
             {
-                string text = textBox_Search.Text;
-                if (string.IsNullOrEmpty(text))
+                string searchvar = textBox_Search.Text;
+                if (string.IsNullOrEmpty(searchvar))
                 {
                     listView1.Items.Clear();
                     listView1.Columns.Clear();
@@ -1150,14 +1150,14 @@ namespace SygicMaps
                         sQLiteConnection.Open();
                         using (SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection))
                         {
-                            string text2 = "SELECT * FROM xxxx WHERE Country LIKE @search OR Code LIKE @search ORDER BY Country COLLATE NOCASE ";
+                            string cmdText = "SELECT * FROM xxxx WHERE Country LIKE @search OR Code LIKE @search ORDER BY Country COLLATE NOCASE ";
                             // A table name cannot be a SQL parameter, so the region name is
                             // spliced into the text; only the search term is bound.
-                            text2 = text2.Replace("xxxx", SelCon);
-                            sQLiteCommand.CommandText = text2;
+                            cmdText = cmdText.Replace("xxxx", SelCon);
+                            sQLiteCommand.CommandText = cmdText;
                             // Wrapping the term in % gives a substring match: "ger" finds any
                             // country or code containing it.
-                            sQLiteCommand.Parameters.AddWithValue("@search", "%" + text + "%");
+                            sQLiteCommand.Parameters.AddWithValue("@search", "%" + searchvar + "%");
                             using (SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader())
                             {
 
@@ -1167,9 +1167,9 @@ namespace SygicMaps
                                     string codes = sQLiteDataReader.GetString(1);
                                     string sp = sQLiteDataReader.GetString(2);
                                     string notes = sQLiteDataReader.GetString(4);
-                                    int val = sQLiteDataReader.GetInt32(3);
-                                    string s = val.ToString();
-                                    listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, s }));
+                                    int id = sQLiteDataReader.GetInt32(3);
+                                    string idtext = id.ToString();
+                                    listView1.Items.Add(new ListViewItem(new string[5] { nation, codes, sp, notes, idtext }));
                                 }
                             }
                             sQLiteConnection.Close();
@@ -1209,8 +1209,8 @@ namespace SygicMaps
                 {
                     DateTime dtY = DateTime.Now;
                     string year = dtY.Year.ToString();
-                    string text = DateTime.Now.ToString("MM");
-                    textBox_date.Text = year + "." + text;
+                    string monthnumber = DateTime.Now.ToString("MM");
+                    textBox_date.Text = year + "." + monthnumber;
                 }
                 catch (Exception err)
                 {
