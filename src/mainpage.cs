@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Media;
 using System.Net;
 using System.Windows.Forms;
@@ -253,12 +252,11 @@ namespace SygicMaps
                         {
                             string extension = sQLiteDataReader.GetString(0);
                             string arguments = prefix + mapdate + ".MMU/" + country + ".ta." + mapdate + "/" + country + "." + extension + " -U=\"" + useragent + "\" -q --show-progress -c -N -nd -P " + folder + "\\" + country + ".ta." + mapdate;
-                            string fileName = "wget";
                             // The process is disposed once started and the method does not wait
                             // for it, so all files start in parallel.
                             using (Process process = new Process())
                             {
-                                process.StartInfo.FileName = fileName;
+                                process.StartInfo.FileName = "wget";
                                 process.StartInfo.Arguments = arguments;
                                 process.StartInfo.CreateNoWindow = true;
                                 process.StartInfo.UseShellExecute = false;
@@ -520,8 +518,7 @@ namespace SygicMaps
                                 .Replace("MiddleEast", "")
                                 .Replace("ta." + month + ".MMU/", "");
                             consolebox.AppendText("Attempting to download: " + map + "\n\n" + shortlink);
-                            int num = linkqueue.Count;
-                            consolebox.AppendText("\n\nFiles to go: " + num);
+                            consolebox.AppendText("\n\nFiles to go: " + linkqueue.Count);
                             consolebox.ScrollToCaret();
                         });
                         // Holds the queue length including the file about to be fetched; the
@@ -566,11 +563,10 @@ namespace SygicMaps
                         // Progress is taken before this file is dequeued, so current still counts
                         // it: with maximum 8, the first file gives (8 - 8 + 1) / 8 * 100 = 12.5,
                         // truncated to 12, and the last file (current 1) gives 100.
-                        decimal num2 = Math.Truncate((decimal)(maximum - current + 1) / (decimal)maximum * 100m);
-                        int num3 = Convert.ToInt32(num2);
+                        int percent = Convert.ToInt32(Math.Truncate((decimal)(maximum - current + 1) / maximum * 100m));
                         Invoke((MethodInvoker)delegate
                         {
-                            progressBar.Value = num3;
+                            progressBar.Value = percent;
                             if (linkqueue.Count == 0)
                             {
                                 progressBar.Value = 100;
@@ -776,14 +772,12 @@ namespace SygicMaps
 
                     if(splits!= "0")
                     {
-                        int part = 1;
                         // splits must be numeric here; short.Parse throws on other text and the
                         // outer catch shows the error.
                         int parts = short.Parse(splits);
-                        string.Format("{0:00}", part);
                         // Parts are numbered from 1 to splits inclusive, so "3" queues parts 01,
                         // 02 and 03, with every BigFolder file in each.
-                        for (part = 1; part < parts + 1; part++)
+                        for (int part = 1; part < parts + 1; part++)
                         {
                             sQLiteConnection.Open();
                             using (SQLiteCommand sQLiteCommand = new SQLiteCommand(sQLiteConnection))
@@ -831,9 +825,7 @@ namespace SygicMaps
             try
             {
                 month = textBox_date.Text;
-                string text = baseurl + "ta.";
-                string currentDirectory = Environment.CurrentDirectory;
-                downlinkname = currentDirectory + "/Sygic/Maps/TA/" + country + ".ta." + month + "/";
+                downlinkname = Environment.CurrentDirectory + "/Sygic/Maps/TA/" + country + ".ta." + month + "/";
                 if (!Directory.Exists(downlinkname))
                 {
                     Directory.CreateDirectory(downlinkname);
@@ -1002,7 +994,7 @@ namespace SygicMaps
             try
             {
                 regionToolStripMenuItem.Enabled = false;
-                foreach (ListViewItem item in listView1.Items.Cast<ListViewItem>())
+                foreach (ListViewItem item in listView1.Items)
                 {
                     // mapcount is the row count from map_amount; reaching it ends the region run.
                     if (cycle >= mapcount)
@@ -1207,8 +1199,7 @@ namespace SygicMaps
             {
                 try
                 {
-                    DateTime dtY = DateTime.Now;
-                    string year = dtY.Year.ToString();
+                    string year = DateTime.Now.Year.ToString();
                     string monthnumber = DateTime.Now.ToString("MM");
                     textBox_date.Text = year + "." + monthnumber;
                 }
