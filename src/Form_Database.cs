@@ -47,9 +47,7 @@ namespace SygicMaps
 
                         // dbcode holds the whole query for the current region and sort direction;
                         // the region menu and sort buttons change it, then call this method.
-                        string tablecount = dbcode;
-
-                        cmd.CommandText = tablecount;
+                        cmd.CommandText = dbcode;
                         // Executes the SELECT once with no result kept; the rows are read by the
                         // ExecuteReader call that follows.
                         cmd.ExecuteNonQuery();
@@ -68,21 +66,21 @@ namespace SygicMaps
 
                             while (sqlite_datareader.Read())
                             {
-                                string col0 = sqlite_datareader.GetString(0);
-                                string col1 = sqlite_datareader.GetString(1);
-                                string col2 = sqlite_datareader.GetString(2);
+                                string nation = sqlite_datareader.GetString(0);
+                                string codes = sqlite_datareader.GetString(1);
+                                string sp = sqlite_datareader.GetString(2);
 
                                 // Column 3 is read as an integer, so a row whose column 3 is not an
                                 // integer throws here and ends the load at the catch below.
-                                int col3 = sqlite_datareader.GetInt32(3);
-                                string col4 = sqlite_datareader.GetString(4);
-                                string splits = col3.ToString();
+                                int id = sqlite_datareader.GetInt32(3);
+                                string notes = sqlite_datareader.GetString(4);
+                                string idtext = id.ToString();
 
 
                                 // Five sub-items but only four headers; the text of column 3 goes
                                 // last, at index 4, where button_Update_Click reads it as @id. Keep
                                 // this order in step with that handler and with the search handler.
-                                ListViewItem itm = new ListViewItem(new[] { col0, col1, col2, col4, splits });
+                                ListViewItem itm = new ListViewItem(new[] { nation, codes, sp, notes, idtext });
                                 listView1.Items.Add(itm);
                             }
                         }
@@ -617,11 +615,11 @@ namespace SygicMaps
                             // The search always sorts ascending, whatever the A-Z or Z-A state of
                             // dbcode. SQLite LIKE is case-insensitive for ASCII letters, so "ger"
                             // matches "Germany".
-                            string tablecount = "SELECT * FROM xxxx WHERE Country LIKE @search OR Code LIKE @search ORDER BY Country COLLATE NOCASE ";
+                            string cmdText = "SELECT * FROM xxxx WHERE Country LIKE @search OR Code LIKE @search ORDER BY Country COLLATE NOCASE ";
 
-                            tablecount = tablecount.Replace("xxxx", SelCon);
+                            cmdText = cmdText.Replace("xxxx", SelCon);
 
-                            cmd.CommandText = tablecount;
+                            cmd.CommandText = cmdText;
                             // The term is wrapped in % on both sides to match anywhere in Country
                             // or Code. A % or _ typed by the user acts as a wildcard.
                             cmd.Parameters.AddWithValue("@search", "%" + searchvar + "%");
@@ -632,16 +630,16 @@ namespace SygicMaps
 
                                 while (sqlite_datareader.Read())
                                 {
-                                    string col0 = sqlite_datareader.GetString(0);
-                                    string col1 = sqlite_datareader.GetString(1);
-                                    string col2 = sqlite_datareader.GetString(2);
-                                    string col4 = sqlite_datareader.GetString(4);
-                                    int col3 = sqlite_datareader.GetInt32(3);
-                                    string splits = col3.ToString();
+                                    string nation = sqlite_datareader.GetString(0);
+                                    string codes = sqlite_datareader.GetString(1);
+                                    string sp = sqlite_datareader.GetString(2);
+                                    string notes = sqlite_datareader.GetString(4);
+                                    int id = sqlite_datareader.GetInt32(3);
+                                    string idtext = id.ToString();
 
                                     // Same sub-item order as populatedb, so Update still finds the key
                                     // at index 4 in search results.
-                                    ListViewItem itm = new ListViewItem(new[] { col0, col1, col2,col4, splits });
+                                    ListViewItem itm = new ListViewItem(new[] { nation, codes, sp, notes, idtext });
                                     listView1.Items.Add(itm);
                                 }
                             }
